@@ -51,7 +51,7 @@ public class CameraMover : MonoBehaviour
     {
         Vector3 deltaMouse = mousePos - preMousePos;
         // Movements below this threshold return early and leave preMousePos unchanged.
-        if (deltaMouse.magnitude < 1e-05f) return;
+        if (deltaMouse.magnitude < Vector3.kEpsilon) return;
 
         // マウスの右ボタンを押したままマウスを動かした時のカメラの挙動
         if (Input.GetMouseButton(1))
