@@ -8,7 +8,7 @@ public class Reset_Button : MonoBehaviour
     }
 
     private Vector3 targetPosition = new Vector3(0.0f, 0.8f, 0.0f);
-    private Vector3 targetScale = new Vector3(1.0f, 1.0f, 1.0f);
+    private Vector3 targetScale = Vector3.one;
 
     public void OnClick()
     {

@@ -20,6 +20,7 @@ public static class Lowercase
         public float y => v.Y;
         public float magnitude => v.Length();
         public static Vector3 up => Vector3.UnitY;
+        public static Vector3 one => Vector3.One;
         public static float kEpsilon => 1e-05f;
     }
 
